@@ -124,9 +124,8 @@ namespace hDialWPF
             labelCopyright.Content = "horizontal dial: www.dial-maker.example  Feb 7, 2014";
             canvas1.Children.Add(labelCopyright);
 
-            // Replacing the window content removes the input boxes and labels, so the dial can
-            // only be drawn once per run.
-            this.Content = canvas1;
+            // The dial is drawn behind the inputs and labels, in place of the one before.
+            dial.Content = canvas1;
             
 
          
