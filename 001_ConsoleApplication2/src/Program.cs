@@ -15,11 +15,11 @@ namespace ConsoleApplication2 {
 
             Console.WriteLine("Enter a latitude: " );
             filex = Console.ReadLine();
-            lat = Convert.ToDouble(filex);
+            if (!Double.TryParse(filex, out lat)) { Console.WriteLine("Not a number: " + filex); Environment.ExitCode = 1; return; }
 
             Console.WriteLine("Enter a longitude offset (+W -E): ");
             filex = Console.ReadLine();
-            lon = Convert.ToDouble(filex);
+            if (!Double.TryParse(filex, out lon)) { Console.WriteLine("Not a number: " + filex); Environment.ExitCode = 1; return; }
 
             // implied longitude sets the critical declination of the first hour
             i = (float)(lon * 4 / 60);

@@ -27,9 +27,12 @@ namespace hDialWPF
             double g;
             double b,d;
 
-            // Double.Parse throws on empty or non-numeric text; nothing catches it.
-            lat = Double.Parse(this.lat.Text);
-            lng = Double.Parse(this.lng.Text);
+            // Empty or non-numeric text is reported, and nothing is drawn.
+            if (!Double.TryParse(this.lat.Text, out lat) || !Double.TryParse(this.lng.Text, out lng))
+            {
+                System.Windows.MessageBox.Show("Latitude and longitude must be numbers.");
+                return;
+            }
 
             // Sine of the latitude, with the latitude converted from degrees to radians.
             g = Math.Sin(lat * 2 * 3.1416 / 360);
