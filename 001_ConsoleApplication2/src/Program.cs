@@ -9,17 +9,17 @@ namespace ConsoleApplication2 {
             int a, b;
             double lat, lon, d, f, g;
             float h, i;
-            string filex;
+            string input;
 
             Console.WriteLine("*** Illustrating Shadows ~ hDial.cs in c# ~ Feb 7, 2014 ***");
 
             Console.WriteLine("Enter a latitude: " );
-            filex = Console.ReadLine();
-            if (!Double.TryParse(filex, out lat)) { Console.WriteLine("Not a number: " + filex); Environment.ExitCode = 1; return; }
+            input = Console.ReadLine();
+            if (!Double.TryParse(input, out lat)) { Console.WriteLine("Not a number: " + input); Environment.ExitCode = 1; return; }
 
             Console.WriteLine("Enter a longitude offset (+W -E): ");
-            filex = Console.ReadLine();
-            if (!Double.TryParse(filex, out lon)) { Console.WriteLine("Not a number: " + filex); Environment.ExitCode = 1; return; }
+            input = Console.ReadLine();
+            if (!Double.TryParse(input, out lon)) { Console.WriteLine("Not a number: " + input); Environment.ExitCode = 1; return; }
 
             // implied longitude sets the critical declination of the first hour
             i = (float)(lon * 4 / 60);
@@ -40,7 +40,7 @@ namespace ConsoleApplication2 {
                 Console.WriteLine("Hour: "+ a+ "hour line angle: "+ Math.Round(f, 2, MidpointRounding.ToEven));
             }
 
-        filex = Console.ReadLine();
+        input = Console.ReadLine();
         Console.WriteLine("END");
         }
     }
