@@ -4,8 +4,6 @@ using System;
 namespace ConsoleApplication2 {
     class Program {
         static void Main(string[] args) {
-            float j = 12.345f;
-            int k  = (int)j;
             int a, b;
             double lat, lon, d, f, g;
             float h, i;
@@ -24,7 +22,7 @@ namespace ConsoleApplication2 {
             // implied longitude sets the critical declination of the first hour
             i = (float)(lon * 4 / 60);
 
-            for(a = -6; a <= 6; a = ++a){
+            for(a = -6; a <= 6; a++){
                 if (a == 0) { Console.WriteLine(" ");}
                 if (a == 1) { Console.WriteLine(" ");}
 
