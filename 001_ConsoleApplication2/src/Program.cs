@@ -19,7 +19,7 @@ namespace ConsoleApplication2 {
             input = Console.ReadLine();
             if (!Double.TryParse(input, out lon)) { Console.WriteLine("Not a number: " + input); Environment.ExitCode = 1; return; }
 
-            // implied longitude sets the critical declination of the first hour
+            // Longitude correction in hours, 4 minutes per degree
             i = (float)(lon * 4 / 60);
 
             for(a = -6; a <= 6; a++){
