@@ -38,7 +38,7 @@ namespace hDialWPF
             g = Math.Sin(lat * 2 * 3.1416 / 360);
 
             // Correction 4 minutes per degree
-            d = 4 * Convert.ToDouble(this.lng.Text);
+            d = 4 * lng;
             // Four minutes per degree because the sun moves 15 degrees per hour; e.g. longitude
             // 5.25 gives 21 minutes.
             d = Math.Round(d, 2, MidpointRounding.ToEven);
